@@ -97,7 +97,7 @@ namespace MultiReaderSystem
             list.Images.Add("MU232_eTE", global::MultiReaderSystem.Properties.Resources.MU232_eTE);
             list.Images.Add("SU_M", global::MultiReaderSystem.Properties.Resources.SU_M);
             list.Images.Add("SU232_e", global::MultiReaderSystem.Properties.Resources.SU232_e);
-            list.Images.Add("SU232_eE", global::MultiReaderSystem.Properties.Resources.SU232_e);
+            list.Images.Add("SU232_eE", global::MultiReaderSystem.Properties.Resources.SU232_eE);
             list.Images.Add("SU232_eM", global::MultiReaderSystem.Properties.Resources.SU232_eM);
             list.Images.Add("SU232_eME", global::MultiReaderSystem.Properties.Resources.SU232_eME);
             list.Images.Add("SU232_eMT", global::MultiReaderSystem.Properties.Resources.SU232_eMT);
@@ -113,7 +113,7 @@ namespace MultiReaderSystem
             list.Images.Add("XU_eT", global::MultiReaderSystem.Properties.Resources.XU_eT);
             list.Images.Add("XU_eTE", global::MultiReaderSystem.Properties.Resources.XU_eTE);
             list.Images.Add("SUHID_e", global::MultiReaderSystem.Properties.Resources.SUHID_e);
-            list.Images.Add("SUHID_eE", global::MultiReaderSystem.Properties.Resources.SUHID_e);
+            list.Images.Add("SUHID_eE", global::MultiReaderSystem.Properties.Resources.SUHID_eE);
             list.Images.Add("SUHID_eM", global::MultiReaderSystem.Properties.Resources.SUHID_eM);
             list.Images.Add("SUHID_eME", global::MultiReaderSystem.Properties.Resources.SUHID_eME);
             list.Images.Add("SUHID_eMT", global::MultiReaderSystem.Properties.Resources.SUHID_eMT);

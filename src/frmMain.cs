@@ -353,7 +353,7 @@ namespace MultiReaderSystem
             {
                 _proc.PacketAdd(new clsPacket(_proc.MakeCommand(35, false, (ushort)i.Index, ""), false));
             }
-            _vfnProtocolExecute(mnuMuStatusGet.Text, false);
+            _vfnProtocolExecute(mnuSusStatusClear.Text, false);
         }
 
         //---ヘルプメニュー---
@@ -761,8 +761,6 @@ namespace MultiReaderSystem
         /// </summary>
         private void _vfnReadIniFile()
         {
-            // Missing keys leave 0 here, so a missing size gives a 0 by 0 window at a point that
-            // is on screen.
             int left=0, top=0, width=0, height = 0;
             try
             {
@@ -788,25 +786,13 @@ namespace MultiReaderSystem
                 string val;
 
                 val = clsIniFile.Read("Window Location", "Left");
-                if (val != "")
-                {
-                    left = int.Parse(val);
-                }
+                left = int.Parse(val);
                 val = clsIniFile.Read("Window Location", "Top");
-                if (val != "")
-                {
-                    top = int.Parse(val);
-                }
+                top = int.Parse(val);
                 val = clsIniFile.Read("Window Location", "Width");
-                if (val != "")
-                {
-                    width = int.Parse(val);
-                }
+                width = int.Parse(val);
                 val = clsIniFile.Read("Window Location", "Height");
-                if (val != "")
-                {
-                    height = int.Parse(val);
-                }
+                height = int.Parse(val);
                 bool ret;
                 // The saved rectangle is used only if it fits wholly inside one screen; otherwise
                 // the designer's CenterScreen stays.
@@ -842,7 +828,8 @@ namespace MultiReaderSystem
             }
             catch
             {
-                // A bad number in any window key keeps the whole window on CenterScreen.
+                // A missing key or a bad number in any window key keeps the whole window on
+                // CenterScreen at the designer's size.
                 StartPosition = FormStartPosition.CenterScreen;
             }
             try

@@ -57,7 +57,6 @@ namespace MultiReaderSystem
             // 
             // btnSet
             // 
-            this.btnSet.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnSet.Location = new System.Drawing.Point(9, 83);
             this.btnSet.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.btnSet.Name = "btnSet";

@@ -26,7 +26,7 @@ namespace MultiReaderSystem
         private void btnSet_Click(object sender, EventArgs e)
         {
             // The restart question is asked only when the form was opened with reset true;
-            // answering No saves nothing.
+            // answering No saves nothing and leaves the dialog open.
             if (_reset && MessageBox.Show("この操作には、アプリケーションの再起動が必要です。よろしいですか？",
             Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {

@@ -172,8 +172,9 @@ namespace MultiReaderSystem
 
                 // Drains stale bytes and clears pending replies before writing, so an answer to an
                 // earlier command cannot be taken as this one's.
+                // Read only when bytes wait: Mono's Read blocks on a count of 0.
                 Byte[] b = new byte[_com.BytesToRead];
-                _com.Read(b, 0, b.Length);
+                if (b.Length > 0) _com.Read(b, 0, b.Length);
                 _sem_rcv.WaitOne();
                 _que_rcv.Clear();
                 _sem_rcv.Release();
@@ -185,6 +186,8 @@ namespace MultiReaderSystem
                 // of the reply wait.
                 while (((DateTime.Now - tm).TotalSeconds<3.0) && !_cancel)
                 {
+                    // Mono never raises DataReceived, so waiting bytes are handed to it here.
+                    if (_com.BytesToRead > 0) _com_DataReceived(_com, null);
                     if (_que_rcv.Count > 0)
                     {
                         _sem_rcv.WaitOne();
@@ -192,12 +195,12 @@ namespace MultiReaderSystem
                         _sem_rcv.Release();
 
                         // Replies whose command number or ID differ are dropped and waiting goes
-                        // on; if none match, rcv keeps the last non-matching reply rather than
-                        // null.
+                        // on; if none match, rcv ends null, a timeout.
                         if (rcv.CMD_NO == snd.CMD_NO && rcv.ID == snd.ID)
                         {
                             break;
                         }
+                        rcv = null;
                     }
                     Thread.Sleep(1);
                 }
@@ -421,21 +424,24 @@ namespace MultiReaderSystem
 
         #region COM receive handler
         /// <summary>
-        /// Runs on the SerialPort event thread, so the state fields above are touched only from
-        /// here while a run is active.
+        /// Runs on the SerialPort event thread, or on the worker while it waits for a reply; the
+        /// lock keeps the two from touching the state fields above at once.
         /// </summary>
         private void _com_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            while (_com.BytesToRead > 0)
+            lock (_rcv_buf)
             {
-                byte[] ret = _acfnGetPacket((byte)_com.ReadByte());
-                if (ret != null)
+                while (_com.BytesToRead > 0)
                 {
-                    _sem_rcv.WaitOne();
-                    _que_rcv.Enqueue(new clsPacket(ret));
-                    _sem_rcv.Release();
+                    byte[] ret = _acfnGetPacket((byte)_com.ReadByte());
+                    if (ret != null)
+                    {
+                        _sem_rcv.WaitOne();
+                        _que_rcv.Enqueue(new clsPacket(ret));
+                        _sem_rcv.Release();
+                    }
                 }
-           }
+            }
        }
         #endregion
 

@@ -53,6 +53,7 @@ namespace MultiReaderSystem
             this.mnuMuReset = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuMuStatusGet = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuMuStatusClear = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuMuMessageGet = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSus = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSusReset = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSusStatusGet = new System.Windows.Forms.ToolStripMenuItem();
@@ -232,7 +233,8 @@ namespace MultiReaderSystem
             this.mnuMuParameterSet,
             this.mnuMuReset,
             this.mnuMuStatusGet,
-            this.mnuMuStatusClear});
+            this.mnuMuStatusClear,
+            this.mnuMuMessageGet});
             this.mnuMu.Name = "mnuMu";
             this.mnuMu.Size = new System.Drawing.Size(57, 20);
             this.mnuMu.Text = "MU(&M)";
@@ -268,6 +270,13 @@ namespace MultiReaderSystem
             this.mnuMuStatusClear.Size = new System.Drawing.Size(150, 22);
             this.mnuMuStatusClear.Text = "ステータスクリア";
             this.mnuMuStatusClear.Click += new System.EventHandler(this.mnuMuStatusClear_Click);
+            // 
+            // mnuMuMessageGet
+            // 
+            this.mnuMuMessageGet.Name = "mnuMuMessageGet";
+            this.mnuMuMessageGet.Size = new System.Drawing.Size(150, 22);
+            this.mnuMuMessageGet.Text = "メッセージ取得";
+            this.mnuMuMessageGet.Click += new System.EventHandler(this.mnuMuMessageGet_Click);
             // 
             // mnuSus
             // 
@@ -603,6 +612,7 @@ namespace MultiReaderSystem
         private System.Windows.Forms.ToolStripMenuItem cmuReset;
         private System.Windows.Forms.ToolStripMenuItem mnuMuStatusGet;
         private System.Windows.Forms.ToolStripMenuItem mnuMuStatusClear;
+        private System.Windows.Forms.ToolStripMenuItem mnuMuMessageGet;
         private System.Windows.Forms.ToolStripMenuItem mnuSusStatusGet;
         private System.Windows.Forms.ToolStripMenuItem mnuSusStatusClear;
     }

@@ -233,6 +233,17 @@ namespace MultiReaderSystem
             _vfnProtocolExecute(mnuMuStatusClear.Text, false);
         }
 
+        /// <summary>
+        /// MUメッセージ取得実行処理
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void mnuMuMessageGet_Click(object sender, EventArgs e)
+        {
+            _proc.PacketAdd(new clsPacket(_proc.MakeCommand(clsProtocol.CMD_BUF_GET, false, clsValues.MU_ID, ""), false));
+            _vfnProtocolExecute(mnuMuMessageGet.Text, false);
+        }
+
         //---SUメニュー---
 
         /// <summary>
@@ -685,6 +696,15 @@ namespace MultiReaderSystem
                         else
                         {
                             target.Values = rcv.Values;
+                        }
+                        break;
+
+                    //メッセージ取得
+                    case clsProtocol.CMD_BUF_GET:
+                        // 0x01 (no message) only updates the status panel below.
+                        if (rcv.ERR == clsProtocol.CMD_OK)
+                        {
+                            new frmMsgRcv(rcv.Params).ShowDialog();
                         }
                         break;
                 }
@@ -1217,6 +1237,7 @@ namespace MultiReaderSystem
             // file is read.
             this.mnuMuStatusGet.Visible = _debug_mode;
             this.mnuMuStatusClear.Visible = _debug_mode;
+            this.mnuMuMessageGet.Visible = _debug_mode;
             this.mnuSusStatusGet.Visible = _debug_mode;
             this.mnuSusStatusClear.Visible = _debug_mode;
         }

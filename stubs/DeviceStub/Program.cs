@@ -95,7 +95,8 @@ namespace DeviceStub
                 var frame = new List<byte>();
                 bool dle = false, inFrame = false, bccNext = false;
                 int b;
-                while ((b = line.ReadByte()) >= 0)
+                // The pty goes away when socat stops, and the stand-in with it.
+                while ((b = _ifnRead(line)) >= 0)
                 {
                     if (bccNext)
                     {
@@ -119,6 +120,12 @@ namespace DeviceStub
                     else if (inFrame) frame.Add((byte)b);
                 }
             }
+        }
+
+        static int _ifnRead(Stream line)
+        {
+            try { return line.ReadByte(); }
+            catch (IOException) { return -1; }
         }
 
         static byte[] _acfnUnescape(List<byte> escaped)

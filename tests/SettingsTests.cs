@@ -7,26 +7,19 @@ namespace MultiReaderSystem.Tests
     public class SettingsTests
     {
         [Fact]
-        public void AWrittenValueIsReadBackAndASecondWriteReplacesIt()
+        public void AWrittenValueIsReadBackASecondWriteReplacesItAndWhatIsMissingReadsEmpty()
         {
             App.Ini();
+            Assert.False(File.Exists(clsIniFile.Name));
+            Assert.Equal("", clsIniFile.Read("APL", "Max ID"));
             clsIniFile.Write("APL", "Max ID", "7");
             clsIniFile.Write("COM SETTING", "Com", "/dev/ttyS0");
             Assert.Equal("7", clsIniFile.Read("APL", "Max ID"));
             clsIniFile.Write("APL", "Max ID", "12");
             Assert.Equal("12", clsIniFile.Read("APL", "Max ID"));
             Assert.Equal("/dev/ttyS0", clsIniFile.Read("COM SETTING", "Com"));
-        }
-
-        [Fact]
-        public void AMissingFileSectionOrKeyReadsEmpty()
-        {
-            App.Ini();
-            Assert.False(File.Exists(clsIniFile.Name));
             Assert.Equal("", clsIniFile.Read("APL", "Debug"));
-            clsIniFile.Write("APL", "Max ID", "7");
-            Assert.Equal("", clsIniFile.Read("APL", "Debug"));
-            Assert.Equal("", clsIniFile.Read("COM SETTING", "Max ID"));
+            Assert.Equal("", clsIniFile.Read("Window Location", "Max ID"));
         }
 
         [Fact]

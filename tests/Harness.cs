@@ -75,13 +75,26 @@ namespace MultiReaderSystem.Tests
             WaitFor(() => !File.Exists(PORT));
         }
 
+        private static Thread _ui;
+
+        /// <summary>
+        /// Starts a UI thread once the one before has ended: Mono's X11 driver does not keep two
+        /// apart reliably.
+        /// </summary>
+        private static Thread _StartUi(Action run)
+        {
+            if (_ui != null) _ui.Join(10000);
+            _ui = new Thread(() => { KeepAwake(); run(); });
+            _ui.SetApartmentState(ApartmentState.STA);
+            _ui.Start();
+            return _ui;
+        }
+
         /// <summary>Shows a dialog modally on a UI thread of its own and returns it once shown.</summary>
         public static T Open<T>(Func<T> create) where T : Form
         {
             T form = null;
-            var thread = new Thread(() => { KeepAwake(); form = create(); form.ShowDialog(); });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
+            _StartUi(() => { form = create(); form.ShowDialog(); });
             return WaitFor(() => form != null && form.Visible && form.IsHandleCreated ? form : null);
         }
 
@@ -110,10 +123,7 @@ namespace MultiReaderSystem.Tests
         {
             var main = typeof(frmMain).Assembly.GetType("MultiReaderSystem.Program")
                 .GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
-            var thread = new Thread(() => { KeepAwake(); main.Invoke(null, null); });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            return thread;
+            return _StartUi(() => main.Invoke(null, null));
         }
 
         public App(Thread started = null)

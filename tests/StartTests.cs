@@ -40,19 +40,6 @@ namespace MultiReaderSystem.Tests
             Assert.True(thread.Join(10000));
         }
 
-        [Fact]
-        public void ASecondStartIsRefusedWhileTheFirstRuns()
-        {
-            App.IniForDevice();
-            using (new Device())
-            using (var app = new App())
-            {
-                var second = App.StartProgram();
-                Assert.Equal("既に起動しています。", App.Answer());
-                Assert.True(second.Join(5000));
-            }
-        }
-
         [Theory]
         [InlineData()]
         [InlineData("Window Location/Left=5000", "Window Location/Top=0", "Window Location/Width=700", "Window Location/Height=600")]

@@ -45,6 +45,16 @@ namespace MultiReaderSystem.Tests
             }
         }
 
+        /// <summary>File > システム設定..., highest ID 5, Set: the restart question comes up.</summary>
+        static frmSystemSetting SetHighestIdFromTheMenu(App app)
+        {
+            app.Click("mnuSystemSetting");
+            var form = App.WaitFor(() => App.OpenForm<frmSystemSetting>());
+            App.On(form, () => App.Ctl<NumericUpDown>(form, "numIds").Value = 5);
+            App.PressLater(form, "btnSet");
+            return form;
+        }
+
         [Fact]
         public void SystemSettingsFromTheMenuSaveOnYesAndCloseTheMainWindow()
         {
@@ -52,10 +62,7 @@ namespace MultiReaderSystem.Tests
             using (new Device())
             using (var app = new App())
             {
-                app.Click("mnuSystemSetting");
-                var form = App.WaitFor(() => App.OpenForm<frmSystemSetting>());
-                App.On(form, () => App.Ctl<NumericUpDown>(form, "numIds").Value = 5);
-                App.PressLater(form, "btnSet");
+                SetHighestIdFromTheMenu(app);
                 Assert.Equal("この操作には、アプリケーションの再起動が必要です。よろしいですか？", App.Answer(DialogResult.Yes));
                 Assert.True(app.Thread.Join(10000));
                 Assert.Equal("5", clsIniFile.Read("APL", "Max ID"));
@@ -69,10 +76,7 @@ namespace MultiReaderSystem.Tests
             using (new Device())
             using (var app = new App())
             {
-                app.Click("mnuSystemSetting");
-                var form = App.WaitFor(() => App.OpenForm<frmSystemSetting>());
-                App.On(form, () => App.Ctl<NumericUpDown>(form, "numIds").Value = 5);
-                App.PressLater(form, "btnSet");
+                var form = SetHighestIdFromTheMenu(app);
                 App.Answer(DialogResult.No);
                 app.Do(() => { });
                 Assert.True(App.On(form, () => form.Visible));

@@ -83,8 +83,7 @@ namespace MultiReaderSystem.Tests
             using (var app = new App())
             {
                 app.Search();
-                app.Run("mnuMuParameterSet", "lvwMU");
-                var form = App.WaitFor(() => App.OpenForm<frmSettingMU232>());
+                var form = app.RunDialog<frmSettingMU232>("mnuMuParameterSet", "lvwMU");
                 Assert.Equal("9600", App.Ctl<ComboBox>(form, "cboBps").Text);
                 Assert.Equal("180", App.Ctl<TextBox>(form, "txtBzrPcNonTim").Text);
                 App.On(form, () =>
@@ -98,8 +97,7 @@ namespace MultiReaderSystem.Tests
                 App.Press(form, "btnSet");
                 app.WaitRun();
 
-                app.Run("mnuMuParameterSet", "lvwMU");
-                form = App.WaitFor(() => App.OpenForm<frmSettingMU232>());
+                form = app.RunDialog<frmSettingMU232>("mnuMuParameterSet", "lvwMU");
                 Assert.Equal("38400", App.Ctl<ComboBox>(form, "cboBps").Text);
                 Assert.Equal("Odd", App.Ctl<ComboBox>(form, "cboParity").Text);
                 Assert.True(App.Ctl<RadioButton>(form, "rdoProcRcvCmd").Checked);
@@ -118,8 +116,7 @@ namespace MultiReaderSystem.Tests
             {
                 app.Search();
                 app.SelectSus(1, 2);
-                app.Run("mnuSusParameterSet");
-                var form = App.WaitFor(() => App.OpenForm<frmSettingSU232>());
+                var form = app.RunDialog<frmSettingSU232>("mnuSusParameterSet");
                 Assert.EndsWith("<01><02>", App.On(form, () => form.Text));
                 App.On(form, () => App.Ctl<TextBox>(form, "txtBzrMuNonTim").Text = "300");
                 App.Press(form, "btnSet");
@@ -128,8 +125,7 @@ namespace MultiReaderSystem.Tests
                 foreach (int id in new[] { 1, 2 })
                 {
                     app.SelectSus(id);
-                    app.Run("mnuSusParameterSet");
-                    form = App.WaitFor(() => App.OpenForm<frmSettingSU232>());
+                    form = app.RunDialog<frmSettingSU232>("mnuSusParameterSet");
                     Assert.Equal("300", App.Ctl<TextBox>(form, "txtBzrMuNonTim").Text);
                     App.Press(form, "btnCancel");
                     App.WaitFor(() => !form.Visible);
@@ -146,15 +142,13 @@ namespace MultiReaderSystem.Tests
             {
                 app.Search();
                 app.SelectSus(5);
-                app.Run("mnuSusParameterSet");
-                var form = App.WaitFor(() => App.OpenForm<frmSettingSUHID>());
+                var form = app.RunDialog<frmSettingSUHID>("mnuSusParameterSet");
                 Assert.True(App.Ctl<RadioButton>(form, "rdoKeyJp").Checked);
                 App.On(form, () => App.Ctl<RadioButton>(form, "rdoKeyUs").Checked = true);
                 App.Press(form, "btnSet");
                 app.WaitRun();
 
-                app.Run("mnuSusParameterSet");
-                form = App.WaitFor(() => App.OpenForm<frmSettingSUHID>());
+                form = app.RunDialog<frmSettingSUHID>("mnuSusParameterSet");
                 Assert.True(App.Ctl<RadioButton>(form, "rdoKeyUs").Checked);
                 App.Press(form, "btnCancel");
             }
@@ -261,8 +255,7 @@ namespace MultiReaderSystem.Tests
             {
                 app.Search();
                 Assert.Equal("0%(1)", app.Status()["蓄積メッセージ"]);
-                app.Run("mnuMuMessageGet", "lvwMU");
-                var form = App.WaitFor(() => App.OpenForm<frmMsgRcv>());
+                var form = app.RunDialog<frmMsgRcv>("mnuMuMessageGet", "lvwMU");
                 Assert.Equal("\u0002A\u0010B\\C\r", App.Ctl<TextBox>(form, "txtAsc").Text);
                 Assert.Equal(@"\x02A\x10B\\C\x0d", App.Ctl<TextBox>(form, "txtEsc").Text);
                 App.Press(form, "btnOk");

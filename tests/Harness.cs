@@ -189,6 +189,13 @@ namespace MultiReaderSystem.Tests
             WaitRun();
         }
 
+        /// <summary>Runs a menu item whose reply opens a dialog, and returns the dialog.</summary>
+        public T RunDialog<T>(string item, string focus = null) where T : Form
+        {
+            Run(item, focus);
+            return WaitFor(() => OpenForm<T>());
+        }
+
         public void Search() { Run("mnuDeviceSearch"); }
 
         public void SelectSus(params int[] ids)

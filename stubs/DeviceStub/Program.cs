@@ -183,9 +183,6 @@ namespace DeviceStub
                     text = string.Format("type:{0},version:1.00,term:0,msg_area:{1},msg_cnt:{2},",
                         unit.Type, unit.UsedPercent, unit.Messages.Count);
                     break;
-                case 1:
-                    unit.CmdCount = unit.ErrCount = 0;
-                    break;
                 case 0x11:
                     if (unit.Messages.Count == 0) err = ERR_BUF_NONE;
                     else return _acfnReply(id, id != MU_ID, cmd, ERR_OK, unit.Messages.Dequeue());
@@ -210,7 +207,9 @@ namespace DeviceStub
                         text = string.Format("cmd_cnt:{0},err_cnt:{1},", target.CmdCount, target.ErrCount);
                     }
                     break;
+                case 1:
                 case 35:
+                    // A restarted or cleared unit counts from zero.
                     unit.CmdCount = unit.ErrCount = 0;
                     break;
                 case 48:

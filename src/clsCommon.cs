@@ -15,9 +15,9 @@ namespace MultiReaderSystem
         {
             int length = org.Length;
             char c;
-            // Decoded bytes are held in a fixed 1024-byte buffer and max_size is checked only
-            // after decoding.
-            byte[] buf = new byte[1024];
+            // Each character decodes to at most one byte, so the buffer takes the input's length;
+            // max_size is checked only after decoding.
+            byte[] buf = new byte[length];
             bool bEscape = false;
             bool b16Char = false;
             int src_pos=0;

@@ -95,8 +95,7 @@ namespace MultiReaderSystem
 
         public void PacketAdd(clsPacket packet)
         {
-            // The semaphore is shared only with other PacketAdd calls; the worker thread dequeues
-            // without taking it.
+            // The worker thread takes the same semaphore to dequeue and to clear.
             _sem_snd.WaitOne();
             _que_snd.Enqueue(packet);
             _sem_snd.Release();
@@ -163,10 +162,12 @@ namespace MultiReaderSystem
             while ((_que_snd.Count > 0) && !_cancel)
             {
                 tm = DateTime.Now;
+                _sem_snd.WaitOne();
                 snd = _que_snd.Dequeue();
                 // Value counts the packet just dequeued, e.g. total 10 gives 1 for the first
                 // packet and 10 for the last.
                 value = total - _que_snd.Count;
+                _sem_snd.Release();
 
                 EvntCommandBegin(this,new CommandBeginEventArgs(snd,total,value));
 
@@ -223,7 +224,9 @@ namespace MultiReaderSystem
             }
             if (_cancel)
             {
+                _sem_snd.WaitOne();
                 _que_snd.Clear();
+                _sem_snd.Release();
             }
 
             EvntExit(this, new EventArgs());
@@ -335,6 +338,10 @@ namespace MultiReaderSystem
                     {
                         _bSTX = true;
                         bAdd = true;
+                    }
+                    else
+                    {
+                        _pos = 0;
                     }
                 }
             }

@@ -64,9 +64,9 @@ namespace MultiReaderSystem
         /// </summary>
         private void chkBzrPcNon_CheckedChanged(object sender, EventArgs e)
         {
-            // Only while command mode is enabled does the timer group follow this checkbox.
+            // Only while command mode is selected does the timer group follow this checkbox.
             // Otherwise _vfnMmiEnable sets the group's state.
-            if (rdoProcRcvCmd.Enabled)
+            if (rdoProcRcvCmd.Checked)
             {
                 grpBzrPcNon.Enabled = chkBzrPcNon.Checked;
             }
@@ -130,11 +130,12 @@ namespace MultiReaderSystem
         /// </summary>
         private void _vfnMmiEnable()
         {
-            // This line is followed by assignments that depend on the receive mode.
+            // This line is followed by assignments that depend on the receive mode; the timer
+            // group also keeps following the checkbox.
             grpBzrPcNon.Enabled = chkBzrPcNon.Checked;
 
             chkBzrPcNon.Enabled = rdoProcRcvCmd.Checked;
-            grpBzrPcNon.Enabled = rdoProcRcvCmd.Checked;
+            grpBzrPcNon.Enabled = rdoProcRcvCmd.Checked && chkBzrPcNon.Checked;
             chkBzrPcErr.Enabled = rdoProcRcvCmd.Checked;
             grpMethod_Cmd.Enabled = rdoProcRcvCmd.Checked;
         }
@@ -498,7 +499,7 @@ namespace MultiReaderSystem
             }
             else
             {
-                clsCommon.ShowHelpEscapeTextBox(lblProcRcvReq.Text,true );
+                clsCommon.ShowHelpEscapeTextBox(((Label)sender).Text,true );
             }
         }
 

@@ -95,7 +95,7 @@ namespace MultiReaderSystem.Tests
         {
             T form = null;
             _StartUi(() => { form = create(); form.ShowDialog(); });
-            return WaitFor(() => form != null && form.Visible && form.IsHandleCreated ? form : null);
+            return WaitFor(() => form != null && Shown(form) ? form : null);
         }
 
         /// <summary>Clicks a button or label of a form and waits for its handler.</summary>
@@ -149,7 +149,16 @@ namespace MultiReaderSystem.Tests
 
         public static T OpenForm<T>() where T : Form
         {
-            return Application.OpenForms.Cast<Form>().ToArray().OfType<T>().FirstOrDefault(f => f.Visible && f.IsHandleCreated);
+            return Application.OpenForms.Cast<Form>().ToArray().OfType<T>().FirstOrDefault(Shown);
+        }
+
+        /// <summary>
+        /// Shown, with a window that its thread owns. Mono gives a window its handle before it
+        /// notes the owning thread, and an Invoke in between runs on the caller's thread.
+        /// </summary>
+        public static bool Shown(Form form)
+        {
+            return form.Visible && form.IsHandleCreated && form.InvokeRequired;
         }
 
         public static object Get(object owner, string name)
@@ -224,7 +233,7 @@ namespace MultiReaderSystem.Tests
         public static string Answer(DialogResult answer = DialogResult.OK, double seconds = 10)
         {
             var box = WaitFor(() => Application.OpenForms.Cast<Form>().ToArray()
-                .FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible), seconds);
+                .FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && Shown(f)), seconds);
             string text = On(box, () =>
             {
                 var buttons = (Button[])Get(box, "buttons");
@@ -266,7 +275,7 @@ namespace MultiReaderSystem.Tests
             {
                 // A dialog's loop that still unwinds would take the main window's quit message.
                 Thread.Sleep(300);
-                var top = Application.OpenForms.Cast<Form>().ToArray().LastOrDefault(f => f.Visible && f.IsHandleCreated);
+                var top = Application.OpenForms.Cast<Form>().ToArray().LastOrDefault(Shown);
                 var buttons = top == null ? null : top.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance);
                 // A message box ends through one of its buttons.
                 Action close = top == null ? _Quit

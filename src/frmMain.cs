@@ -12,7 +12,7 @@ namespace MultiReaderSystem
         private delegate void _delEventCommandEnd( clsPacket SendPacket, clsPacket RecvPacket );
         private delegate void _delEventCommandStatus( clsPacket SendPacket, int Maximum, int Value );
 
-        private int _splash_interval = 2;
+        private int _splash_interval = clsValues.SPLASH_INTERVAL;
         private UInt16 _max_su_id = clsValues.MAX_SU_ID;
         private clsProtocol _proc;
         private clsDevice _mu = new clsDevice( true );
@@ -110,16 +110,16 @@ namespace MultiReaderSystem
             this._vfnClearDevices();
 
             //MUに初期化を促す
-            _proc.PacketAdd(new clsPacket(_proc.MakeCommand(0, false, clsValues.MU_ID, ""), true));
+            _proc.PacketAdd(new clsPacket(_proc.MakeCommand(clsProtocol.CMD_HELLO, false, clsValues.MU_ID, ""), true));
             //SUに初期化を促す
             for (ushort i = 0; i <= _max_su_id; i++)
             {
                 // These run in order on one queue; an ID that does not answer only sets its
                 // LastError, and no dialog appears because the command number is 0.
-                _proc.PacketAdd(new clsPacket(_proc.MakeCommand(0, false, i, ""), false));
+                _proc.PacketAdd(new clsPacket(_proc.MakeCommand(clsProtocol.CMD_HELLO, false, i, ""), false));
             }
             //デバイスマップの取得を促す
-            _proc.PacketAdd(new clsPacket(_proc.MakeCommand(49, false, clsValues.MU_ID, ""), false));
+            _proc.PacketAdd(new clsPacket(_proc.MakeCommand(clsProtocol.CMD_MAP_GET, false, clsValues.MU_ID, ""), false));
             this._vfnProtocolExecute(mnuDeviceSearch.Text, false);
         }
 
@@ -152,7 +152,7 @@ namespace MultiReaderSystem
                 }
             }
 
-            this._proc.PacketAdd(new clsPacket(_proc.MakeCommand(48, false, clsValues.MU_ID, wari_vals), false));
+            this._proc.PacketAdd(new clsPacket(_proc.MakeCommand(clsProtocol.CMD_MAP_SET, false, clsValues.MU_ID, wari_vals), false));
             this._vfnProtocolExecute(mnuDeviceMapSet.Text, false);
 
         }
@@ -185,7 +185,7 @@ namespace MultiReaderSystem
                 return;
             }
 
-            _proc.PacketAdd(new clsPacket(_proc.MakeCommand(32, false, clsValues.MU_ID, ""), false));
+            _proc.PacketAdd(new clsPacket(_proc.MakeCommand(clsProtocol.CMD_PAR_GET, false, clsValues.MU_ID, ""), false));
             this._vfnProtocolExecute(mnuMuParameterSet.Text, false);
 
         }
@@ -206,7 +206,7 @@ namespace MultiReaderSystem
                 return;
             }
 
-            _proc.PacketAdd(new clsPacket(_proc.MakeCommand(1, false, clsValues.MU_ID, ""), false));
+            _proc.PacketAdd(new clsPacket(_proc.MakeCommand(clsProtocol.CMD_RSET, false, clsValues.MU_ID, ""), false));
             this._vfnProtocolExecute(mnuMuReset.Text, false);
         }
 
@@ -218,7 +218,7 @@ namespace MultiReaderSystem
         private void mnuMuStatusGet_Click(object sender, EventArgs e)
         {
             string wari_vals = string.Format("id:{0},", clsValues.MU_ID.ToString("X4"));
-            _proc.PacketAdd(new clsPacket(_proc.MakeCommand(34, false, clsValues.MU_ID, wari_vals), false));
+            _proc.PacketAdd(new clsPacket(_proc.MakeCommand(clsProtocol.CMD_STA_GET, false, clsValues.MU_ID, wari_vals), false));
             _vfnProtocolExecute(mnuMuStatusGet.Text, false);
         }
 
@@ -229,7 +229,7 @@ namespace MultiReaderSystem
         /// <param name="e"></param>
         private void mnuMuStatusClear_Click(object sender, EventArgs e)
         {
-            _proc.PacketAdd(new clsPacket(_proc.MakeCommand(35, false, clsValues.MU_ID, ""), false));
+            _proc.PacketAdd(new clsPacket(_proc.MakeCommand(clsProtocol.CMD_STA_CLR, false, clsValues.MU_ID, ""), false));
             _vfnProtocolExecute(mnuMuStatusClear.Text, false);
         }
 
@@ -278,7 +278,7 @@ namespace MultiReaderSystem
                 // ListView item Index equals the SU ID, so the index is also the command's target
                 // address.
                 _bulk_su.Add(i.Index);
-                _proc.PacketAdd(new clsPacket(_proc.MakeCommand(32, false, (ushort)i.Index, ""), false));
+                _proc.PacketAdd(new clsPacket(_proc.MakeCommand(clsProtocol.CMD_PAR_GET, false, (ushort)i.Index, ""), false));
             }
             this._vfnProtocolExecute(mnuSusParameterSet.Text, false);
 
@@ -332,7 +332,7 @@ namespace MultiReaderSystem
 
             foreach ( ListViewItem i in lvwSUs.SelectedItems )
             {
-                _proc.PacketAdd( new clsPacket( _proc.MakeCommand( 1, false, (ushort)i.Index, "" ), false ) );
+                _proc.PacketAdd( new clsPacket( _proc.MakeCommand( clsProtocol.CMD_RSET, false, (ushort)i.Index, "" ), false ) );
             }
             this._vfnProtocolExecute( mnuSusReset.Text, false );
         }
@@ -350,10 +350,10 @@ namespace MultiReaderSystem
                 // The MU is asked for that SU's status, with a two-digit hex ID; the reply is
                 // routed by the id in the packet.
                 wari_vals = string.Format("id:{0},", i.Index.ToString("X2"));
-                _proc.PacketAdd(new clsPacket(_proc.MakeCommand(34, false, clsValues.MU_ID, wari_vals), false));
+                _proc.PacketAdd(new clsPacket(_proc.MakeCommand(clsProtocol.CMD_STA_GET, false, clsValues.MU_ID, wari_vals), false));
                 // The SU itself is also asked directly, so its status is stored twice, once from
                 // each reply.
-                _proc.PacketAdd(new clsPacket(_proc.MakeCommand(34, false, (ushort)i.Index, ""), false));
+                _proc.PacketAdd(new clsPacket(_proc.MakeCommand(clsProtocol.CMD_STA_GET, false, (ushort)i.Index, ""), false));
             }
             _vfnProtocolExecute(mnuMuStatusGet.Text, false);
         }
@@ -362,7 +362,7 @@ namespace MultiReaderSystem
         {
             foreach (ListViewItem i in lvwSUs.SelectedItems)
             {
-                _proc.PacketAdd(new clsPacket(_proc.MakeCommand(35, false, (ushort)i.Index, ""), false));
+                _proc.PacketAdd(new clsPacket(_proc.MakeCommand(clsProtocol.CMD_STA_CLR, false, (ushort)i.Index, ""), false));
             }
             _vfnProtocolExecute(mnuSusStatusClear.Text, false);
         }
@@ -540,7 +540,7 @@ namespace MultiReaderSystem
         private void _vfnEventCommandEnd( clsPacket snd, clsPacket rcv )
         {
             // A response with snd.MU set is attributed to the MU even when its ID differs; only
-            // the case 34 branch below reroutes MU replies by the id the packet carried.
+            // the CMD_STA_GET branch below reroutes MU replies by the id the packet carried.
             clsDevice target = snd.MU ? _mu : _sus[snd.ID];
 
             //応答エラーの場合
@@ -548,10 +548,10 @@ namespace MultiReaderSystem
             {
                 // No reply to a broadcast is expected, so it records error 0; a missing reply to
                 // an addressed command records 128.
-                target.LastError = snd.Broadcast ? ( byte )0 : ( byte )128;
+                target.LastError = snd.Broadcast ? clsProtocol.CMD_OK : clsProtocol.CMD_ERR_MU_TMO;
                 // Command 0 goes to every ID during device search, so silence from an unfitted ID
                 // is normal and raises no dialog.
-                if ( !snd.Broadcast && snd.CMD_NO != 0 )
+                if ( !snd.Broadcast && snd.CMD_NO != clsProtocol.CMD_HELLO )
                 {
                     string device_name = snd.MU ? "MU" : "SU" + snd.ID.ToString( "X2" );
                     string msg = string.Format( "コマンド応答がありません。\r\n{0}:Command{1}", device_name, snd.CMD_NO.ToString( "X2" ) );
@@ -574,7 +574,7 @@ namespace MultiReaderSystem
                 switch ( rcv.CMD_NO )
                 {
                     //機器状態取得
-                    case 0:
+                    case clsProtocol.CMD_HELLO:
                         // Only an acknowledged command 0 reply marks a device as present;
                         // _bfnCheckMuExist and the bulk selection check depend on this flag.
                         target.Exist = true;
@@ -588,15 +588,15 @@ namespace MultiReaderSystem
                         break;
 
                     //デバイスマップ取得・設定
-                    case 49:
-                    case 48:
+                    case clsProtocol.CMD_MAP_GET:
+                    case clsProtocol.CMD_MAP_SET:
                         // Every map slot is cleared first, so an ID missing from the reply counts
                         // as unregistered rather than keeping its old state.
                         for ( int i = 0; i < clsValues.MAX_SU_ID + 1; i++ )
                         {
                             _map[i] = false;
                         }
-                        foreach ( System.Collections.Generic.KeyValuePair<string, string> v in vals )
+                        foreach ( KeyValuePair<string, string> v in vals )
                         {
                             // Each reply key must be a decimal index below MAX_SU_CNT, or
                             // int.Parse or the array index throws.
@@ -605,7 +605,7 @@ namespace MultiReaderSystem
                         break;
 
                     //モジュールパラメータ取得
-                    case 32:
+                    case clsProtocol.CMD_PAR_GET:
                         switch (target.Type)
                         {
                             //MUパラメータ設定
@@ -619,7 +619,7 @@ namespace MultiReaderSystem
                                 }
                                 // The edited values go out as command 33 and start a new protocol
                                 // run from inside this end-of-command handler.
-                                this._proc.PacketAdd( new clsPacket( this._proc.MakeCommand( 33, false, clsValues.MU_ID, muform.Values ), false ) );
+                                this._proc.PacketAdd( new clsPacket( this._proc.MakeCommand( clsProtocol.CMD_PAR_SET, false, clsValues.MU_ID, muform.Values ), false ) );
                                 this._vfnProtocolExecute( this.mnuMuParameterSet.Text, false );
                                 break;
                             //SUパラメータ設定
@@ -641,7 +641,7 @@ namespace MultiReaderSystem
                                     // dialog sets all of them at once.
                                     foreach (int id in _bulk_su)
                                     {
-                                        this._proc.PacketAdd(new clsPacket(this._proc.MakeCommand(33, false, (ushort)id, form.Values), false));
+                                        this._proc.PacketAdd(new clsPacket(this._proc.MakeCommand(clsProtocol.CMD_PAR_SET, false, (ushort)id, form.Values), false));
                                     }
                                     this._vfnProtocolExecute(this.mnuSusParameterSet.Text, false);
                                 }
@@ -660,7 +660,7 @@ namespace MultiReaderSystem
                                     }
                                     foreach (int id in _bulk_su)
                                     {
-                                        this._proc.PacketAdd(new clsPacket(this._proc.MakeCommand(33, false, (ushort)id, formHid.Values), false));
+                                        this._proc.PacketAdd(new clsPacket(this._proc.MakeCommand(clsProtocol.CMD_PAR_SET, false, (ushort)id, formHid.Values), false));
                                     }
                                     this._vfnProtocolExecute(this.mnuSusParameterSet.Text, false);
                                 }
@@ -669,7 +669,7 @@ namespace MultiReaderSystem
                         break;
 
                     //モジュールステータス取得
-                    case 34:
+                    case clsProtocol.CMD_STA_GET:
                         if (snd.MU)
                         {
                             try

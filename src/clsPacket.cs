@@ -113,16 +113,16 @@ namespace MultiReaderSystem
             {
                 // Commands carry parameters after the command number (offset 5); replies have an
                 // error byte there, so parameters start at 6.
-                int length = Command ? _data.Length - 5 : _data.Length - 6;
+                int length = Command ? _data.Length - _OFFSET_CMD_PARA : _data.Length - _OFFSET_RET_PARA;
                 byte[] ary = new byte[length];
 
                 if (Command)
                 {
-                    Array.Copy(_data, 5, ary, 0, length);
+                    Array.Copy(_data, _OFFSET_CMD_PARA, ary, 0, length);
                 }
                 else
                 {
-                    Array.Copy(_data, 6, ary, 0, length);
+                    Array.Copy(_data, _OFFSET_RET_PARA, ary, 0, length);
                 }
 
                 return ary;
@@ -135,7 +135,7 @@ namespace MultiReaderSystem
             {
                 if (!Return) return 0;
 
-                return _data[5];
+                return _data[_OFFSET_RET_ERR];
             }
         }
 

@@ -185,7 +185,7 @@ namespace MultiReaderSystem
                 rcv = null;
                 // The 3-second window starts before the drain and write, so their time comes out
                 // of the reply wait.
-                while (((DateTime.Now - tm).TotalSeconds<3.0) && !_cancel)
+                while (((DateTime.Now - tm).TotalSeconds<clsValues.RESPONSE_TIMEOUT) && !_cancel)
                 {
                     // Mono never raises DataReceived, so waiting bytes are handed to it here.
                     if (_com.BytesToRead > 0) _com_DataReceived(_com, null);
@@ -295,8 +295,8 @@ namespace MultiReaderSystem
 
             // Top bit of the info byte is 0x80 unless the target is the MU ID; bit 0x20 marks a
             // broadcast.
-            kihon[0] = id == clsValues.MU_ID ? (byte)0x00 : (byte)0x80;
-            if(bcast)kihon[0] |= 0x20;
+            kihon[0] = id == clsValues.MU_ID ? (byte)0x00 : clsPacket.INF_MU_PASS;
+            if(bcast)kihon[0] |= clsPacket.INF_BROADCAST;
             // The ID is stored in machine byte order via BitConverter, little-endian on Windows.
             Array.Copy(BitConverter.GetBytes(id), 0, kihon, 1, 2);
             kihon[3] = 0;
@@ -459,13 +459,13 @@ namespace MultiReaderSystem
             try
             {
                 _com.PortName   = clsIniFile.Read("COM SETTING","Com");
-                _com.BaudRate   = 19200;
-                _com.DataBits   = 8;
-                _com.StopBits   = StopBits.One;
+                _com.BaudRate   = clsValues.COM_BAUDRATE;
+                _com.DataBits   = clsValues.COM_DATABITS;
+                _com.StopBits   = clsValues.COM_STOPBITS;
                 // Line settings: 19200 baud, 8 data bits, odd parity, 1 stop bit, no handshake;
                 // the port name comes from the ini file.
-                _com.Parity     = Parity.Odd;
-                _com.Handshake  = Handshake.None;  
+                _com.Parity     = clsValues.COM_PARITY;
+                _com.Handshake  = clsValues.COM_HANDSHAKE;
 
                 _com.Open();
             }

@@ -312,7 +312,7 @@ namespace MultiReaderSystem
             this.mnuSusStatusClear.Name = "mnuSusStatusClear";
             this.mnuSusStatusClear.Size = new System.Drawing.Size(159, 22);
             this.mnuSusStatusClear.Text = "ステータスクリア";
-            this.mnuSusStatusClear.Click += new System.EventHandler(this.mnuStatusClear_Click);
+            this.mnuSusStatusClear.Click += new System.EventHandler(this.mnuSusStatusClear_Click);
             // 
             // mnuHelp
             // 
@@ -405,7 +405,7 @@ namespace MultiReaderSystem
             this.lvwSUs.Size = new System.Drawing.Size(381, 613);
             this.lvwSUs.TabIndex = 3;
             this.lvwSUs.UseCompatibleStateImageBehavior = false;
-            this.lvwSUs.ItemSelectionChanged += new System.Windows.Forms.ListViewItemSelectionChangedEventHandler(this.lvwBUs_ItemSelectionChanged);
+            this.lvwSUs.ItemSelectionChanged += new System.Windows.Forms.ListViewItemSelectionChangedEventHandler(this.lvwSUs_ItemSelectionChanged);
             this.lvwSUs.DoubleClick += new System.EventHandler(this.lvwSUs_DoubleClick);
             this.lvwSUs.Enter += new System.EventHandler(this.lvwSUs_Enter);
             this.lvwSUs.Leave += new System.EventHandler(this.lvwSUs_Leave);

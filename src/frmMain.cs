@@ -358,7 +358,7 @@ namespace MultiReaderSystem
             _vfnProtocolExecute(mnuMuStatusGet.Text, false);
         }
 
-        private void mnuStatusClear_Click(object sender, EventArgs e)
+        private void mnuSusStatusClear_Click(object sender, EventArgs e)
         {
             foreach (ListViewItem i in lvwSUs.SelectedItems)
             {
@@ -431,7 +431,7 @@ namespace MultiReaderSystem
             mnuSus.Enabled = false;
         }
 
-        private void lvwBUs_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e)
+        private void lvwSUs_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e)
         {
             this._vfnSelectDevice(false);
         }

@@ -29,7 +29,7 @@ namespace MultiReaderSystem
             this.txtBzrMuNonTim = new System.Windows.Forms.TextBox();
             this.chkBzrOuErr = new System.Windows.Forms.CheckBox();
             this.grpProc = new System.Windows.Forms.GroupBox();
-            this.grpProcRevMethod = new System.Windows.Forms.GroupBox();
+            this.grpProcRcvMethod = new System.Windows.Forms.GroupBox();
             this.chkOverWrite = new System.Windows.Forms.CheckBox();
             this.rdoProcRcvCmd = new System.Windows.Forms.RadioButton();
             this.rdoProcRcvNon = new System.Windows.Forms.RadioButton();
@@ -62,7 +62,7 @@ namespace MultiReaderSystem
             this.grpBuzzer.SuspendLayout();
             this.groupBox1.SuspendLayout();
             this.grpProc.SuspendLayout();
-            this.grpProcRevMethod.SuspendLayout();
+            this.grpProcRcvMethod.SuspendLayout();
             this.grpMethod_Cmd.SuspendLayout();
             this.grpRcvMethod_Non.SuspendLayout();
             this.grpCom.SuspendLayout();
@@ -188,7 +188,7 @@ namespace MultiReaderSystem
             // 
             // grpProc
             // 
-            this.grpProc.Controls.Add(this.grpProcRevMethod);
+            this.grpProc.Controls.Add(this.grpProcRcvMethod);
             this.grpProc.Location = new System.Drawing.Point(199, 4);
             this.grpProc.Name = "grpProc";
             this.grpProc.Size = new System.Drawing.Size(360, 258);
@@ -196,19 +196,19 @@ namespace MultiReaderSystem
             this.grpProc.TabStop = false;
             this.grpProc.Text = "通信詳細";
             // 
-            // grpProcRevMethod
+            // grpProcRcvMethod
             // 
-            this.grpProcRevMethod.Controls.Add(this.chkOverWrite);
-            this.grpProcRevMethod.Controls.Add(this.rdoProcRcvCmd);
-            this.grpProcRevMethod.Controls.Add(this.rdoProcRcvNon);
-            this.grpProcRevMethod.Controls.Add(this.grpMethod_Cmd);
-            this.grpProcRevMethod.Controls.Add(this.grpRcvMethod_Non);
-            this.grpProcRevMethod.Location = new System.Drawing.Point(6, 24);
-            this.grpProcRevMethod.Name = "grpProcRevMethod";
-            this.grpProcRevMethod.Size = new System.Drawing.Size(348, 227);
-            this.grpProcRevMethod.TabIndex = 1;
-            this.grpProcRevMethod.TabStop = false;
-            this.grpProcRevMethod.Text = "メッセージ受取り方式";
+            this.grpProcRcvMethod.Controls.Add(this.chkOverWrite);
+            this.grpProcRcvMethod.Controls.Add(this.rdoProcRcvCmd);
+            this.grpProcRcvMethod.Controls.Add(this.rdoProcRcvNon);
+            this.grpProcRcvMethod.Controls.Add(this.grpMethod_Cmd);
+            this.grpProcRcvMethod.Controls.Add(this.grpRcvMethod_Non);
+            this.grpProcRcvMethod.Location = new System.Drawing.Point(6, 24);
+            this.grpProcRcvMethod.Name = "grpProcRcvMethod";
+            this.grpProcRcvMethod.Size = new System.Drawing.Size(348, 227);
+            this.grpProcRcvMethod.TabIndex = 1;
+            this.grpProcRcvMethod.TabStop = false;
+            this.grpProcRcvMethod.Text = "メッセージ受取り方式";
             // 
             // chkOverWrite
             // 
@@ -512,8 +512,8 @@ namespace MultiReaderSystem
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.grpProc.ResumeLayout(false);
-            this.grpProcRevMethod.ResumeLayout(false);
-            this.grpProcRevMethod.PerformLayout();
+            this.grpProcRcvMethod.ResumeLayout(false);
+            this.grpProcRcvMethod.PerformLayout();
             this.grpMethod_Cmd.ResumeLayout(false);
             this.grpMethod_Cmd.PerformLayout();
             this.grpRcvMethod_Non.ResumeLayout(false);
@@ -534,7 +534,7 @@ namespace MultiReaderSystem
         private System.Windows.Forms.CheckBox chkBzrMuErr;
         private System.Windows.Forms.CheckBox chkBzrOuErr;
         private System.Windows.Forms.GroupBox grpProc;
-        private System.Windows.Forms.GroupBox grpProcRevMethod;
+        private System.Windows.Forms.GroupBox grpProcRcvMethod;
         private System.Windows.Forms.RadioButton rdoProcRcvCmd;
         private System.Windows.Forms.RadioButton rdoProcRcvNon;
         private System.Windows.Forms.GroupBox grpMethod_Cmd;
